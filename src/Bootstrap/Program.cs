@@ -199,7 +199,7 @@ namespace Bootstrap
                         {
                             result = StringTable.GetString519();
 
-                            Telemetry.A(AppState.jm.Email, StringTable.GetString520(), StringTable.GetString104());
+                            Telemetry.A(AppState.jn.Email, StringTable.GetString520(), StringTable.GetString104());
 
                             Application.Exit();
                         }

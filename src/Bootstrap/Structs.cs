@@ -55,7 +55,7 @@ namespace Bootstrap
     /// One stored flight record, made of a position with map zoom and radius plus heading, speed,
     /// name, notes and a timestamp. Setters accept any value, so validation is up to the callers.
     /// </summary>
-    class FlightRecord
+    public class MapLocation
     {
         private uint _id;
         private double _latitude;
