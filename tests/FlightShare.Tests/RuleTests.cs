@@ -1,0 +1,56 @@
+using FlightShare.Logic;
+using Resources;
+using Xunit;
+
+namespace FlightShare.Tests
+{
+    /// <summary>
+    /// The rules that the jobs rest on.
+    /// </summary>
+    public class RuleTests
+    {
+        [Fact]
+        public void EmailFormat_NeedsOneAtWithTextBeforeItAndADottedDomainAndNoSpaces()
+        {
+            Assert.True(ServerGateway.a("pilot.one@mail.example.com"));
+            Assert.False(ServerGateway.a("pilot one@example.com"));
+            Assert.False(ServerGateway.a("pilot.example.com"));
+            Assert.False(ServerGateway.a("@example.com"));
+            Assert.False(ServerGateway.a("pilot@example"));
+            Assert.False(ServerGateway.a("pilot@example."));
+            Assert.False(ServerGateway.a("pilot@one@example.com"));
+        }
+
+        [Fact]
+        public void Rank_OnlyAKnownRankIsRanked()
+        {
+            Assert.True(new Pilot { Rank = StringTable.GetString463() }.IsCaptain);
+            Assert.True(new Pilot { Rank = StringTable.GetString22() }.IsRanked);
+            Assert.False(new Pilot { Rank = "String999" }.IsRanked);
+            Assert.False(new Pilot().IsRanked);
+        }
+
+        [Fact]
+        public void SimulatorFolder_ComesFromEitherBuildsUserCfgAndIsNullWithout()
+        {
+            Harness.NewProgram("/store/Packages");
+            Assert.Equal("/store/Packages", E.b());
+
+            Harness.NewProgram("/steam/Packages", "Microsoft Flight Simulator/UserCfg.opt");
+            Assert.Equal("/steam/Packages", E.b());
+
+            Harness.NewProgram(null);
+            Assert.Null(E.b());
+        }
+
+        [Fact]
+        public void Setting_IsNullWhenTheServerHasNone()
+        {
+            Harness.ServerData(null);
+            Assert.Null(Telemetry.A(StringTable.GetString180()));
+
+            Harness.ServerData(Harness.RecordedPath);
+            Assert.Equal(Harness.RecordedPath, Telemetry.A(StringTable.GetString180()).Value);
+        }
+    }
+}
