@@ -22,7 +22,7 @@ namespace FlightShare.Logic
             {
                 return new Pilot();
             }
-            return JsonConvert.DeserializeObject<Pilot>(File.ReadAllText(FilePath)) ?? new Pilot();
+            return JsonConvert.DeserializeObject<Pilot>(File.ReadAllText(FilePath));
         }
 
         public static void jc(Pilot pilot)
