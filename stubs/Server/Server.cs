@@ -17,32 +17,26 @@ namespace Stubs
 {
     public static class Server
     {
-        static readonly object Gate = new object();
-
         public static void Main(string[] args)
         {
-            string dataFile = args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json");
+            string dataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json");
             Start(ConfigurationManager.AppSettings["ServerAddress"], dataFile);
             Console.WriteLine("Stand-in server on " + ConfigurationManager.AppSettings["ServerAddress"] + " with " + dataFile);
             Thread.Sleep(Timeout.Infinite);
         }
 
-        public static HttpListener Start(string prefix, string dataFile)
+        public static void Start(string prefix, string dataFile)
         {
             var listener = new HttpListener();
             listener.Prefixes.Add(prefix);
             listener.Start();
             new Thread(() =>
             {
-                while (listener.IsListening)
+                while (true)
                 {
-                    HttpListenerContext context;
-                    try { context = listener.GetContext(); }
-                    catch (Exception) { return; }
-                    lock (Gate) { Answer(context, dataFile); }
+                    Answer(listener.GetContext(), dataFile);
                 }
             }) { IsBackground = true }.Start();
-            return listener;
         }
 
         static void Answer(HttpListenerContext context, string dataFile)
