@@ -90,11 +90,11 @@ namespace Bootstrap
                 customCulture.NumberFormat.NumberDecimalSeparator = StringTable.GetString505();
                 System.Threading.Thread.CurrentThread.CurrentCulture = customCulture;
 
-                AppState.jn = PilotStore.jc();
+                AppState.Pilot = PilotStore.jc();
 
-                Telemetry.A(AppState.jn != null ? AppState.jn.Email : StringTable.GetString506(), StringTable.GetString507(), StringTable.GetString104());
+                Telemetry.A(AppState.Pilot != null ? AppState.Pilot.Email : StringTable.GetString506(), StringTable.GetString507(), StringTable.GetString104());
 
-                if (AppState.jv.Contains(StringTable.GetString508()))
+                if (AppState.ProgramFolder.Contains(StringTable.GetString508()))
                 {
                     MessageBox.Show(StringTable.GetString509());
                     return;
@@ -120,13 +120,13 @@ namespace Bootstrap
                     Application.SetCompatibleTextRenderingDefault(false);
                     // A stored e-mail is checked again with the server on every start; on a
                     // rejection, the sign-in dialog opens with the server's status shown in red.
-                    if (AppState.jn == null || AppState.jn.Email == null || AppState.jn.Email.Length == 0)
+                    if (AppState.Pilot == null || AppState.Pilot.Email == null || AppState.Pilot.Email.Length == 0)
                     {
                         Application.Run(new PilotEntry(null));
                     }
                     else
                     {
-                        string status = ServerGateway.A(AppState.jn.Email);
+                        string status = ServerGateway.A(AppState.Pilot.Email);
                         if (status == StringTable.GetString165())
                         {
                             Application.Run(new MainForm());
@@ -167,7 +167,7 @@ namespace Bootstrap
                     FlightShare.Logic.DataClasses.AppSetting _simConnectedOnce;
                     try
                     {
-                        ServerGateway.A(AppState.jv, StringTable.GetString184(), StringTable.GetString516(), true);
+                        ServerGateway.A(AppState.ProgramFolder, StringTable.GetString184(), StringTable.GetString516(), true);
                     }
                     catch (Exception ex)
                     {
@@ -199,13 +199,13 @@ namespace Bootstrap
                         {
                             result = StringTable.GetString519();
 
-                            Telemetry.A(AppState.jn.Email, StringTable.GetString520(), StringTable.GetString104());
+                            Telemetry.A(AppState.Pilot.Email, StringTable.GetString520(), StringTable.GetString104());
 
                             Application.Exit();
                         }
                         else if (!msfsPath.StartsWith(_simConnectedOnce.Value) | hasTwoArguments)
                         {
-                            if (File.Exists(string.Format(StringTable.GetString183(), AppState.jv, StringTable.GetString184())))
+                            if (File.Exists(string.Format(StringTable.GetString183(), AppState.ProgramFolder, StringTable.GetString184())))
                             {
                                 result = StringTable.GetString512();
                                 var proc1 = new Process
@@ -245,23 +245,23 @@ namespace Bootstrap
         }
         private static void DeleteTempFiles()
         {
-            if (File.Exists(string.Format(StringTable.GetString183(), AppState.jv, StringTable.GetString524())))
-                File.Delete(string.Format(StringTable.GetString183(), AppState.jv, StringTable.GetString524()));
+            if (File.Exists(string.Format(StringTable.GetString183(), AppState.ProgramFolder, StringTable.GetString524())))
+                File.Delete(string.Format(StringTable.GetString183(), AppState.ProgramFolder, StringTable.GetString524()));
 
-            if (File.Exists(string.Format(StringTable.GetString525(), AppState.jv, StringTable.GetString524())))
-                File.Delete(string.Format(StringTable.GetString525(), AppState.jv, StringTable.GetString524()));
+            if (File.Exists(string.Format(StringTable.GetString525(), AppState.ProgramFolder, StringTable.GetString524())))
+                File.Delete(string.Format(StringTable.GetString525(), AppState.ProgramFolder, StringTable.GetString524()));
 
-            if (File.Exists(string.Format(StringTable.GetString183(), AppState.jv, StringTable.GetString526())))
-                File.Delete(string.Format(StringTable.GetString183(), AppState.jv, StringTable.GetString526()));
+            if (File.Exists(string.Format(StringTable.GetString183(), AppState.ProgramFolder, StringTable.GetString526())))
+                File.Delete(string.Format(StringTable.GetString183(), AppState.ProgramFolder, StringTable.GetString526()));
 
-            if (File.Exists(string.Format(StringTable.GetString183(), AppState.jv, StringTable.GetString527())))
-                File.Delete(string.Format(StringTable.GetString183(), AppState.jv, StringTable.GetString527()));
+            if (File.Exists(string.Format(StringTable.GetString183(), AppState.ProgramFolder, StringTable.GetString527())))
+                File.Delete(string.Format(StringTable.GetString183(), AppState.ProgramFolder, StringTable.GetString527()));
 
-            if (File.Exists(string.Format(StringTable.GetString183(), AppState.jv, StringTable.GetString528())))
-                File.Delete(string.Format(StringTable.GetString183(), AppState.jv, StringTable.GetString528()));
+            if (File.Exists(string.Format(StringTable.GetString183(), AppState.ProgramFolder, StringTable.GetString528())))
+                File.Delete(string.Format(StringTable.GetString183(), AppState.ProgramFolder, StringTable.GetString528()));
 
-            if (Directory.Exists(Path.Combine(AppState.jv, StringTable.GetString529())))
-                Directory.Delete(Path.Combine(AppState.jv, StringTable.GetString529()), true);
+            if (Directory.Exists(Path.Combine(AppState.ProgramFolder, StringTable.GetString529())))
+                Directory.Delete(Path.Combine(AppState.ProgramFolder, StringTable.GetString529()), true);
         }
         /// <summary>
         /// Returns true only when the target did not exist before and the write succeeded. Any

@@ -10,7 +10,7 @@ namespace FlightShare
     {
         public MainForm()
         {
-            Text = AppState.jn.Email;
+            Text = AppState.Pilot.Email;
         }
     }
 }

@@ -30,9 +30,9 @@ namespace FlightShare
 
         private void PilotEntry_Load(object sender, EventArgs e)
         {
-            if (AppState.jn != null && AppState.jn.Email != null)
+            if (AppState.Pilot != null && AppState.Pilot.Email != null)
             {
-                txtEmail.Text = AppState.jn.Email;
+                txtEmail.Text = AppState.Pilot.Email;
             }
             // A null status is passed on the first run, when no stored e-mail exists, so the label
             // keeps its designer text.
@@ -69,10 +69,10 @@ namespace FlightShare
 
                 if (status == StringTable.GetString165())
                 {
-                    // The e-mail is stored only after the server accepts it; AppState.jn must
+                    // The e-mail is stored only after the server accepts it; AppState.Pilot must
                     // already be non-null here or this line throws into the catch below.
-                    AppState.jn.Email = txtEmail.Text;
-                    PilotStore.jc(AppState.jn);
+                    AppState.Pilot.Email = txtEmail.Text;
+                    PilotStore.jc(AppState.Pilot);
 
                     MainForm mainForm = new MainForm();
                     mainForm.Show();

@@ -68,8 +68,8 @@ namespace FlightShare.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
                 File.WriteAllLines(file, new[] { "{Graphics", "}", "InstalledPackagesPath \"" + simulatorPath + "\"" });
             }
-            AppState.jv = folder;
-            AppState.jn = new Pilot();
+            AppState.ProgramFolder = folder;
+            AppState.Pilot = new Pilot();
             return folder;
         }
 

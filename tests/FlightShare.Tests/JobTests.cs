@@ -77,7 +77,7 @@ namespace FlightShare.Tests
             Harness.ServerData(Harness.RecordedPath);
             Harness.NewProgram(null);
             // A pilot that has signed in before: the dialog opens with the e-mail and no message box.
-            AppState.jn.Email = "before@example.com";
+            AppState.Pilot.Email = "before@example.com";
             var dialog = new PilotEntry(null);
             dialog.Show();
             return dialog;

@@ -7,7 +7,7 @@ namespace FlightShare.Logic
     /// </summary>
     public static class AppState
     {
-        public static Pilot jn;
-        public static string jv = Application.StartupPath;
+        public static Pilot Pilot;
+        public static string ProgramFolder = Application.StartupPath;
     }
 }

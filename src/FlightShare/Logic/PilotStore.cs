@@ -10,7 +10,7 @@ namespace FlightShare.Logic
     {
         static string FilePath
         {
-            get { return Path.Combine(AppState.jv, "pilot.json"); }
+            get { return Path.Combine(AppState.ProgramFolder, "pilot.json"); }
         }
 
         /// <summary>

@@ -86,7 +86,7 @@ namespace FlightShare.Logic
             string message = Interaction.InputBox(subject, subject, text, location.X, location.Y);
             if (message.Length > 0)
             {
-                Post("contact", new NameValueCollection { { "email", AppState.jn.Email }, { "text", message } });
+                Post("contact", new NameValueCollection { { "email", AppState.Pilot.Email }, { "text", message } });
             }
         }
 
