@@ -90,7 +90,7 @@ namespace Bootstrap
                 customCulture.NumberFormat.NumberDecimalSeparator = StringTable.GetString505();
                 System.Threading.Thread.CurrentThread.CurrentCulture = customCulture;
 
-                AppState.Pilot = PilotStore.jc();
+                AppState.Pilot = PilotStore.Load();
 
                 Telemetry.A(AppState.Pilot != null ? AppState.Pilot.Email : StringTable.GetString506(), StringTable.GetString507(), StringTable.GetString104());
 

@@ -72,7 +72,7 @@ namespace FlightShare
                     // The e-mail is stored only after the server accepts it; AppState.Pilot must
                     // already be non-null here or this line throws into the catch below.
                     AppState.Pilot.Email = txtEmail.Text;
-                    PilotStore.jc(AppState.Pilot);
+                    PilotStore.Save(AppState.Pilot);
 
                     MainForm mainForm = new MainForm();
                     mainForm.Show();

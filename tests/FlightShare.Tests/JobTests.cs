@@ -97,7 +97,7 @@ namespace FlightShare.Tests
             {
                 SignIn(dialog, Harness.Accepted);
 
-                Assert.Equal(Harness.Accepted, PilotStore.jc().Email);
+                Assert.Equal(Harness.Accepted, PilotStore.Load().Email);
                 var main = Application.OpenForms.OfType<MainForm>().Single();
                 Assert.True(main.Visible);
                 Assert.Equal(Harness.Accepted, main.Text);

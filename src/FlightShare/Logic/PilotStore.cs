@@ -16,7 +16,7 @@ namespace FlightShare.Logic
         /// <summary>
         /// The stored pilot, or a new one when none is stored.
         /// </summary>
-        public static Pilot jc()
+        public static Pilot Load()
         {
             if (!File.Exists(FilePath))
             {
@@ -25,7 +25,7 @@ namespace FlightShare.Logic
             return JsonConvert.DeserializeObject<Pilot>(File.ReadAllText(FilePath));
         }
 
-        public static void jc(Pilot pilot)
+        public static void Save(Pilot pilot)
         {
             File.WriteAllText(FilePath, JsonConvert.SerializeObject(pilot, Formatting.Indented));
         }
