@@ -194,7 +194,7 @@ namespace Bootstrap
                     {
                         // Null means the simulator installation was not found; the method exits
                         // the application but still returns the error text.
-                        string msfsPath = E.b();
+                        string msfsPath = SimulatorInstallation.FindPath();
                         if (msfsPath == null)
                         {
                             result = StringTable.GetString519();

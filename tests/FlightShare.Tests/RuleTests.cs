@@ -34,13 +34,13 @@ namespace FlightShare.Tests
         public void SimulatorFolder_ComesFromEitherBuildsUserCfgAndIsNullWithout()
         {
             Harness.NewProgram("/store/Packages");
-            Assert.Equal("/store/Packages", E.b());
+            Assert.Equal("/store/Packages", SimulatorInstallation.FindPath());
 
             Harness.NewProgram("/steam/Packages", "Microsoft Flight Simulator/UserCfg.opt");
-            Assert.Equal("/steam/Packages", E.b());
+            Assert.Equal("/steam/Packages", SimulatorInstallation.FindPath());
 
             Harness.NewProgram(null);
-            Assert.Null(E.b());
+            Assert.Null(SimulatorInstallation.FindPath());
         }
 
         [Fact]

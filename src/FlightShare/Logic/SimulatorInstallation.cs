@@ -7,7 +7,7 @@ namespace FlightShare.Logic
     /// <summary>
     /// Finds the flight simulator's installation.
     /// </summary>
-    public static class E
+    public static class SimulatorInstallation
     {
         const string PathKey = "InstalledPackagesPath";
 
@@ -15,7 +15,7 @@ namespace FlightShare.Logic
         /// The simulator's installation folder from its UserCfg.opt (Store build first, then Steam
         /// build), or null when it isn't installed.
         /// </summary>
-        public static string b()
+        public static string FindPath()
         {
             string localData = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
             string[] candidates =
