@@ -92,7 +92,7 @@ namespace Bootstrap
 
                 AppState.Pilot = PilotStore.Load();
 
-                Telemetry.A(AppState.Pilot != null ? AppState.Pilot.Email : StringTable.GetString506(), StringTable.GetString507(), StringTable.GetString104());
+                Telemetry.SendEvent(AppState.Pilot != null ? AppState.Pilot.Email : StringTable.GetString506(), StringTable.GetString507(), StringTable.GetString104());
 
                 if (AppState.ProgramFolder.Contains(StringTable.GetString508()))
                 {
@@ -126,7 +126,7 @@ namespace Bootstrap
                     }
                     else
                     {
-                        string status = ServerGateway.A(AppState.Pilot.Email);
+                        string status = ServerGateway.GetPilotStatus(AppState.Pilot.Email);
                         if (status == StringTable.GetString165())
                         {
                             Application.Run(new MainForm());
@@ -167,7 +167,7 @@ namespace Bootstrap
                     FlightShare.Logic.DataClasses.AppSetting _simConnectedOnce;
                     try
                     {
-                        ServerGateway.A(AppState.ProgramFolder, StringTable.GetString184(), StringTable.GetString516(), true);
+                        ServerGateway.DownloadFile(AppState.ProgramFolder, StringTable.GetString184(), StringTable.GetString516(), true);
                     }
                     catch (Exception ex)
                     {
@@ -189,7 +189,7 @@ namespace Bootstrap
 
                     // A null setting means the installation path was never recorded; that result
                     // is neither "start" nor "handed off", so Run reports it as an error.
-                    _simConnectedOnce = Telemetry.A(StringTable.GetString180());
+                    _simConnectedOnce = Telemetry.GetSetting(StringTable.GetString180());
                     if (_simConnectedOnce != null)
                     {
                         // Null means the simulator installation was not found; the method exits
@@ -199,7 +199,7 @@ namespace Bootstrap
                         {
                             result = StringTable.GetString519();
 
-                            Telemetry.A(AppState.Pilot.Email, StringTable.GetString520(), StringTable.GetString104());
+                            Telemetry.SendEvent(AppState.Pilot.Email, StringTable.GetString520(), StringTable.GetString104());
 
                             Application.Exit();
                         }

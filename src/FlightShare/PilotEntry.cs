@@ -44,7 +44,7 @@ namespace FlightShare
             // Compared against the same table entry that seeds the status field.
             if (txtEmail.Text == StringTable.GetString111())
             {
-                Task.Run(() => ServerGateway.A(2));
+                Task.Run(() => ServerGateway.Beep(2));
                 MessageBox.Show(StringTable.GetString468());
             }
         }
@@ -55,16 +55,16 @@ namespace FlightShare
             {
                 // A rejected format returns before the counter is incremented, so malformed input
                 // never brings the exit closer.
-                if (!ServerGateway.a(txtEmail.Text))
+                if (!ServerGateway.IsEmail(txtEmail.Text))
                 {
-                    Task.Run(() => ServerGateway.A(1));
+                    Task.Run(() => ServerGateway.Beep(1));
                     lblLoginStatus.ForeColor = Color.Red;
                     lblLoginStatus.Text = StringTable.GetString204();
                     return;
                 }
                 _loginCount++;
 
-                string status = ServerGateway.A(txtEmail.Text);
+                string status = ServerGateway.GetPilotStatus(txtEmail.Text);
 
 
                 if (status == StringTable.GetString165())
@@ -90,7 +90,7 @@ namespace FlightShare
                 }
                 else
                 {
-                    Task.Run(() => ServerGateway.A(1));
+                    Task.Run(() => ServerGateway.Beep(1));
                     lblLoginStatus.ForeColor = Color.Red;
                     lblLoginStatus.Text = string.Format(StringTable.GetString469(), status, _loginCount);
                     piblLoginButton.Visible = true;
@@ -113,7 +113,7 @@ namespace FlightShare
                 // The catch reports the error and logs it but leaves the form open, so the user
                 // can retry.
                 System.Windows.Forms.MessageBox.Show(StringTable.GetString471() + ex.Message);
-                ServerGateway.A(ex);
+                ServerGateway.ReportError(ex);
             }
         }
 
@@ -121,11 +121,11 @@ namespace FlightShare
         {
             try
             {
-                ServerGateway.A(null, null, Location);
+                ServerGateway.ContactAdministrators(null, null, Location);
             }
             catch (Exception ex)
             {
-                ServerGateway.A(ex);
+                ServerGateway.ReportError(ex);
             }
         }
 
@@ -137,7 +137,7 @@ namespace FlightShare
             }
             catch (Exception ex)
             {
-                ServerGateway.A(ex);
+                ServerGateway.ReportError(ex);
             }
         }
 
@@ -145,11 +145,11 @@ namespace FlightShare
         {
             try
             {
-                ServerGateway.B(txtEmail.Text);
+                ServerGateway.Register(txtEmail.Text);
             }
             catch (Exception ex)
             {
-                ServerGateway.A(ex);
+                ServerGateway.ReportError(ex);
             }
         }
     }

@@ -111,7 +111,7 @@ namespace FlightShare.Tests
         {
             using (var dialog = ShownDialog())
             {
-                string status = ServerGateway.A("stranger@example.com");
+                string status = ServerGateway.GetPilotStatus("stranger@example.com");
                 Label label = SignIn(dialog, "stranger@example.com");
                 Assert.Equal(string.Format(StringTable.GetString469(), status, 1), label.Text);
                 Assert.Equal(Color.Red, label.ForeColor);

@@ -12,13 +12,13 @@ namespace FlightShare.Tests
         [Fact]
         public void EmailFormat_NeedsOneAtWithTextBeforeItAndADottedDomainAndNoSpaces()
         {
-            Assert.True(ServerGateway.a("pilot.one@mail.example.com"));
-            Assert.False(ServerGateway.a("pilot one@example.com"));
-            Assert.False(ServerGateway.a("pilot.example.com"));
-            Assert.False(ServerGateway.a("@example.com"));
-            Assert.False(ServerGateway.a("pilot@example"));
-            Assert.False(ServerGateway.a("pilot@example."));
-            Assert.False(ServerGateway.a("pilot@one@example.com"));
+            Assert.True(ServerGateway.IsEmail("pilot.one@mail.example.com"));
+            Assert.False(ServerGateway.IsEmail("pilot one@example.com"));
+            Assert.False(ServerGateway.IsEmail("pilot.example.com"));
+            Assert.False(ServerGateway.IsEmail("@example.com"));
+            Assert.False(ServerGateway.IsEmail("pilot@example"));
+            Assert.False(ServerGateway.IsEmail("pilot@example."));
+            Assert.False(ServerGateway.IsEmail("pilot@one@example.com"));
         }
 
         [Fact]
@@ -47,10 +47,10 @@ namespace FlightShare.Tests
         public void Setting_IsNullWhenTheServerHasNone()
         {
             Harness.ServerData(null);
-            Assert.Null(Telemetry.A(StringTable.GetString180()));
+            Assert.Null(Telemetry.GetSetting(StringTable.GetString180()));
 
             Harness.ServerData(Harness.RecordedPath);
-            Assert.Equal(Harness.RecordedPath, Telemetry.A(StringTable.GetString180()).Value);
+            Assert.Equal(Harness.RecordedPath, Telemetry.GetSetting(StringTable.GetString180()).Value);
         }
     }
 }

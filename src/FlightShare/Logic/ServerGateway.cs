@@ -39,7 +39,7 @@ namespace FlightShare.Logic
         /// <summary>
         /// True when the text has the form of an e-mail address.
         /// </summary>
-        public static bool a(string email)
+        public static bool IsEmail(string email)
         {
             return email != null && Regex.IsMatch(email, @"^[^@\s]+@[^@\s.]+(\.[^@\s.]+)+$");
         }
@@ -47,7 +47,7 @@ namespace FlightShare.Logic
         /// <summary>
         /// The server's status for this pilot: the accepted value, or the text to show.
         /// </summary>
-        public static string A(string email)
+        public static string GetPilotStatus(string email)
         {
             string status = Get("pilot?email=" + Uri.EscapeDataString(email));
             return status.Length == 0 ? StringTable.GetString165() : status;
@@ -56,7 +56,7 @@ namespace FlightShare.Logic
         /// <summary>
         /// A sound cue of count beeps.
         /// </summary>
-        public static void A(int count)
+        public static void Beep(int count)
         {
             for (int i = 0; i < count; i++)
             {
@@ -67,7 +67,7 @@ namespace FlightShare.Logic
         /// <summary>
         /// Reports an error to the server; a failed report is dropped.
         /// </summary>
-        public static void A(Exception ex)
+        public static void ReportError(Exception ex)
         {
             try
             {
@@ -81,7 +81,7 @@ namespace FlightShare.Logic
         /// <summary>
         /// Asks for a message to the administrators and sends it with the stored pilot's e-mail.
         /// </summary>
-        public static void A(string subject, string text, Point location)
+        public static void ContactAdministrators(string subject, string text, Point location)
         {
             string message = Interaction.InputBox(subject, subject, text, location.X, location.Y);
             if (message.Length > 0)
@@ -93,7 +93,7 @@ namespace FlightShare.Logic
         /// <summary>
         /// Registers the e-mail with the server and shows its answer.
         /// </summary>
-        public static void B(string email)
+        public static void Register(string email)
         {
             MessageBox.Show(Post("register", new NameValueCollection { { "email", email } }));
         }
@@ -102,7 +102,7 @@ namespace FlightShare.Logic
         /// Fetches a file from the server into folder/fileName; without overwrite an existing file
         /// is kept.
         /// </summary>
-        public static void A(string folder, string fileName, string name, bool overwrite)
+        public static void DownloadFile(string folder, string fileName, string name, bool overwrite)
         {
             string target = Path.Combine(folder, fileName);
             if (overwrite || !File.Exists(target))

@@ -12,7 +12,7 @@ namespace FlightShare.Logic
         /// <summary>
         /// Sends one usage event; a failed send is dropped.
         /// </summary>
-        public static void A(string email, string name, string source)
+        public static void SendEvent(string email, string name, string source)
         {
             try
             {
@@ -26,7 +26,7 @@ namespace FlightShare.Logic
         /// <summary>
         /// The server's setting under this key, or null when it has none.
         /// </summary>
-        public static AppSetting A(string key)
+        public static AppSetting GetSetting(string key)
         {
             string value = ServerGateway.Get("setting?key=" + Uri.EscapeDataString(key));
             return value.Length == 0 ? null : new AppSetting { Value = value };
