@@ -20,11 +20,11 @@ namespace FlightShare
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PilotEntry));
             this.txtEmail = new System.Windows.Forms.TextBox();
             this.lblEmail = new System.Windows.Forms.Label();
-            this.piblLoginButton = new System.Windows.Forms.Button();
+            this.btnLogin = new System.Windows.Forms.Button();
             this.lblLoginStatus = new System.Windows.Forms.Label();
             this.lnkContactAdmin = new System.Windows.Forms.LinkLabel();
             this.lnkDonation = new System.Windows.Forms.LinkLabel();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnRegister = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // txtEmail
@@ -46,18 +46,18 @@ namespace FlightShare
             this.lblEmail.TabIndex = 31;
             this.lblEmail.Text = StringTable.GetString473();
             // 
-            // piblLoginButton
+            // btnLogin
             // 
-            this.piblLoginButton.BackColor = System.Drawing.Color.PaleGreen;
-            this.piblLoginButton.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.piblLoginButton.Font = new System.Drawing.Font(StringTable.GetString3(), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.piblLoginButton.Location = new System.Drawing.Point(16, 52);
-            this.piblLoginButton.Name = StringTable.GetString474();
-            this.piblLoginButton.Size = new System.Drawing.Size(314, 36);
-            this.piblLoginButton.TabIndex = 33;
-            this.piblLoginButton.Text = StringTable.GetString475();
-            this.piblLoginButton.UseVisualStyleBackColor = false;
-            this.piblLoginButton.Click += new System.EventHandler(this.PilotEntry_Click);
+            this.btnLogin.BackColor = System.Drawing.Color.PaleGreen;
+            this.btnLogin.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnLogin.Font = new System.Drawing.Font(StringTable.GetString3(), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLogin.Location = new System.Drawing.Point(16, 52);
+            this.btnLogin.Name = StringTable.GetString474();
+            this.btnLogin.Size = new System.Drawing.Size(314, 36);
+            this.btnLogin.TabIndex = 33;
+            this.btnLogin.Text = StringTable.GetString475();
+            this.btnLogin.UseVisualStyleBackColor = false;
+            this.btnLogin.Click += new System.EventHandler(this.btnLogin_Click);
             // 
             // lblLoginStatus
             // 
@@ -98,29 +98,29 @@ namespace FlightShare
             this.lnkDonation.Text = StringTable.GetString390();
             this.lnkDonation.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkDonation_LinkClicked);
             // 
-            // button1
+            // btnRegister
             // 
-            this.button1.Font = new System.Drawing.Font(StringTable.GetString3(), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.button1.ForeColor = System.Drawing.Color.ForestGreen;
-            this.button1.Location = new System.Drawing.Point(379, 55);
-            this.button1.Name = StringTable.GetString14();
-            this.button1.Size = new System.Drawing.Size(203, 33);
-            this.button1.TabIndex = 43;
-            this.button1.Text = StringTable.GetString392();
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnRegister.Font = new System.Drawing.Font(StringTable.GetString3(), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnRegister.ForeColor = System.Drawing.Color.ForestGreen;
+            this.btnRegister.Location = new System.Drawing.Point(379, 55);
+            this.btnRegister.Name = StringTable.GetString14();
+            this.btnRegister.Size = new System.Drawing.Size(203, 33);
+            this.btnRegister.TabIndex = 43;
+            this.btnRegister.Text = StringTable.GetString392();
+            this.btnRegister.UseVisualStyleBackColor = true;
+            this.btnRegister.Click += new System.EventHandler(this.btnRegister_Click);
             // 
             // PilotEntry
             // 
-            this.AcceptButton = this.piblLoginButton;
+            this.AcceptButton = this.btnLogin;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(594, 204);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnRegister);
             this.Controls.Add(this.lnkDonation);
             this.Controls.Add(this.lnkContactAdmin);
             this.Controls.Add(this.lblLoginStatus);
-            this.Controls.Add(this.piblLoginButton);
+            this.Controls.Add(this.btnLogin);
             this.Controls.Add(this.txtEmail);
             this.Controls.Add(this.lblEmail);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.GetString16())));
@@ -137,10 +137,10 @@ namespace FlightShare
 
         private System.Windows.Forms.TextBox txtEmail;
         private System.Windows.Forms.Label lblEmail;
-        private System.Windows.Forms.Button piblLoginButton;
+        private System.Windows.Forms.Button btnLogin;
         private System.Windows.Forms.Label lblLoginStatus;
         private System.Windows.Forms.LinkLabel lnkContactAdmin;
         private System.Windows.Forms.LinkLabel lnkDonation;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnRegister;
     }
 }

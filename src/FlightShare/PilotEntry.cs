@@ -49,7 +49,7 @@ namespace FlightShare
             }
         }
 
-        private void PilotEntry_Click(object sender, EventArgs e)
+        private void btnLogin_Click(object sender, EventArgs e)
         {
             try
             {
@@ -93,7 +93,7 @@ namespace FlightShare
                     Task.Run(() => ServerGateway.Beep(1));
                     lblLoginStatus.ForeColor = Color.Red;
                     lblLoginStatus.Text = string.Format(StringTable.GetString469(), status, _loginCount);
-                    piblLoginButton.Visible = true;
+                    btnLogin.Visible = true;
                     txtEmail.Visible = true;
 
                     // The fourth failure replaces the status text with a final warning, and the
@@ -141,7 +141,7 @@ namespace FlightShare
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnRegister_Click(object sender, EventArgs e)
         {
             try
             {

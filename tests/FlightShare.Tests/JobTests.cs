@@ -86,7 +86,7 @@ namespace FlightShare.Tests
         static Label SignIn(PilotEntry dialog, string email)
         {
             Harness.Field<TextBox>(dialog, "txtEmail").Text = email;
-            Harness.Call(typeof(PilotEntry), dialog, "PilotEntry_Click", dialog, EventArgs.Empty);
+            Harness.Call(typeof(PilotEntry), dialog, "btnLogin_Click", dialog, EventArgs.Empty);
             return Harness.Field<Label>(dialog, "lblLoginStatus");
         }
 
@@ -138,7 +138,7 @@ namespace FlightShare.Tests
             using (var dialog = ShownDialog())
             {
                 Harness.Field<TextBox>(dialog, "txtEmail").Text = "newcomer@example.com";
-                Harness.DismissingMessageBox(() => Harness.Call(typeof(PilotEntry), dialog, "button1_Click", dialog, EventArgs.Empty));
+                Harness.DismissingMessageBox(() => Harness.Call(typeof(PilotEntry), dialog, "btnRegister_Click", dialog, EventArgs.Empty));
 
                 string status = (string)JObject.Parse(File.ReadAllText(Harness.DataFile))["pilots"]["newcomer@example.com"];
                 Assert.False(string.IsNullOrEmpty(status));
