@@ -5,7 +5,7 @@ using Xunit;
 namespace FlightShare.Tests
 {
     /// <summary>
-    /// The rules that the jobs rest on.
+    /// The rules that the launcher rests on.
     /// </summary>
     public class RuleTests
     {

@@ -11,9 +11,9 @@ using Xunit;
 namespace FlightShare.Tests
 {
     /// <summary>
-    /// One test a job, through the program's own code as Program and PilotEntry join it.
+    /// What the launcher does, through the program's own code as Program and PilotEntry join it.
     /// </summary>
-    public class JobTests
+    public class LauncherTests
     {
         static string CheckSimConnect(bool hasOneArgument, bool hasTwoArguments)
         {
